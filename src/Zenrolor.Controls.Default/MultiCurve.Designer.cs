@@ -75,6 +75,7 @@ namespace Zenrolor.Controls.Default
             this.tChart1.Axes.Right.Grid.ZPosition = 0D;
             this.tChart1.Axes.Top.Automatic = true;
             this.tChart1.Axes.Top.Grid.ZPosition = 0D;
+            this.tChart1.ContextMenuStrip = this.cmsTeeChart;
             this.tChart1.Cursor = System.Windows.Forms.Cursors.Default;
             this.tChart1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tChart1.Header.Lines = new string[] {

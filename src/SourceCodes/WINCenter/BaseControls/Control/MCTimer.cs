@@ -50,7 +50,7 @@ namespace Zenrolor.Controls.Default
             }
             set
             {
-                MCValue = 0;
+                Interval = System.Convert.ToInt32(value);
             }
         }
 

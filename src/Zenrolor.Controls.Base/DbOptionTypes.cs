@@ -1,0 +1,9 @@
+namespace Zenrolor.Controls.Base
+{
+    /// <summary>
+    /// 操作类型
+    /// </summary>
+    public enum DbOptionTypes
+    {
+    }
+}
