@@ -52,12 +52,12 @@ namespace Zenrolor.Controls.Default.Example
             MCReport report = new MCReport { SourceName = "Modes" };
             report.MCValue = modes;
 
-            MultiCurve multiCurve = new MultiCurve { Location = new Point(10, 300), Size = new Size(485, 410), Title = "MultiCurve", CurveName1 = "温度", CurveName2 = "压力" };
-            MCTeeChart teeChart = new MCTeeChart { Location = new Point(505, 300), Size = new Size(485, 410), Title = "MCTeeChart", CurveName1 = "温度", CurveName2 = "压力" };
+            MultiCurve multiCurve = new MultiCurve { Location = new Point(10, 300), Size = new Size(485, 410), Title = "MultiCurve", Num = 30, CurveName1 = "温度", CurveName2 = "压力" };
+            MCTeeChart teeChart = new MCTeeChart { Location = new Point(505, 300), Size = new Size(485, 410), Title = "MCTeeChart", Num = 30, CurveName1 = "温度", CurveName2 = "压力" };
 
             form.Controls.AddRange(new Control[] { label, replaceLabel, textBox, button, pictureBox, plcButton, checkBox, radioButton, combobox, datePicker, progressBar, tabControl, toolBar, toolBars, reportDesigner, multiCurve, teeChart });
             tabControl.CurrentTabIndex = 1;
-            combobox.MCValue = "2";
+            form.Shown += (sender, e) => combobox.MCValue = "2";
 
             int tick = 0;
             MCTimer timer = new MCTimer { MCValue = 1000 };

@@ -2,6 +2,10 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Steema.TeeChart;
+using Xunit;
+
+// WinForms 控件只在一个线程上测试
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Zenrolor.Controls.Default.Tests
 {
