@@ -47,6 +47,8 @@ namespace Zenrolor.Controls.Default.Example
             MCToolBar toolBar = new MCToolBar { Dock = DockStyle.None, Location = new Point(10, 170) };
             MCToolBars toolBars = new MCToolBars { Location = new Point(230, 170) };
             ToolStripPanel dropDownPanel = new ToolStripPanel();
+            dropDownPanel.Items.Add("打开");
+            dropDownPanel.Items.Add("保存");
             button.Click += (sender, e) => dropDownPanel.Show(button, 0, button.Height);
             MCReportDesigner reportDesigner = new MCReportDesigner { Location = new Point(820, 10), Size = new Size(170, 100), BorderStyle = BorderStyle.FixedSingle };
             MCReport report = new MCReport { SourceName = "Modes" };
