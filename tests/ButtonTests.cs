@@ -30,7 +30,7 @@ namespace Zenrolor.Controls.Default.Tests
         public void PLCButton_shows_its_value_and_turns_red_at_the_alarm_value()
         {
             PLCButton button = new PLCButton();
-            Color own = button.BackColor;
+            button.BackColor = Color.Yellow;
             button.Alarmvalue = 50;
 
             ((IBaseControl)button).MCValue = 50;
@@ -39,7 +39,7 @@ namespace Zenrolor.Controls.Default.Tests
             button.MCValue = 51;
             Assert.Equal(Color.Red, button.BackColor);
             button.MCValue = 49;
-            Assert.Equal(own, button.BackColor);
+            Assert.Equal(Color.Yellow, button.BackColor);
             Assert.Equal(49, button.MCValue);
         }
 

@@ -68,6 +68,8 @@ namespace Zenrolor.Controls.Default.Tests
             using (Form form = new Form())
             {
                 MCCombobox combobox = new MCCombobox { DisplayFiled = "Name", ValueFiled = "Id", AllowTypeAllSymbols = false };
+                int pressed = 0;
+                combobox.KeyPress += (sender, e) => pressed++;
                 form.Controls.Add(combobox);
                 combobox.BindDataSource = Modes();
                 form.Show();
@@ -77,9 +79,13 @@ namespace Zenrolor.Controls.Default.Tests
                 TestHelpers.Raise(combobox, "OnKeyPress", refused);
                 KeyPressEventArgs accepted = new KeyPressEventArgs('V');
                 TestHelpers.Raise(combobox, "OnKeyPress", accepted);
+                TestHelpers.Raise(combobox, "OnKeyPress", new KeyPressEventArgs('\b'));
+                combobox.AllowTypeAllSymbols = true;
+                TestHelpers.Raise(combobox, "OnKeyPress", refused);
 
                 Assert.True(refused.Handled);
                 Assert.False(accepted.Handled);
+                Assert.Equal(3, pressed);
             }
         }
 
@@ -89,12 +95,15 @@ namespace Zenrolor.Controls.Default.Tests
             using (Form form = new Form())
             {
                 MCCombobox combobox = new MCCombobox { IsEmpty = false };
+                int left = 0;
+                combobox.LostFocus += (sender, e) => left++;
                 form.Controls.Add(combobox);
                 form.Show();
 
                 combobox.Text = string.Empty;
                 TestHelpers.Raise(combobox, "OnLostFocus", EventArgs.Empty);
                 Assert.False(combobox.IsValid);
+                Assert.Equal(1, left);
                 combobox.Text = "Pump";
                 TestHelpers.Raise(combobox, "OnLostFocus", EventArgs.Empty);
                 Assert.True(combobox.IsValid);

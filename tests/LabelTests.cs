@@ -27,13 +27,15 @@ namespace Zenrolor.Controls.Default.Tests
         }
 
         [Fact]
-        public void MCLabel_ExecFormat_formats_dates_and_decimals_and_leaves_other_values()
+        public void MCLabel_ExecFormat_formats_dates_numbers_and_flags_and_leaves_other_values()
         {
             MCLabel label = new MCLabel();
 
             Assert.Equal("2026/12/10", label.ExecFormat("{0:yyyy/MM/dd}", "2026-12-10 08:30:00"));
             Assert.Equal("2.50", label.ExecFormat("{0:0.00}", "2.5"));
-            Assert.Equal("42", label.ExecFormat("{0:0.00}", "42"));
+            Assert.Equal("42.00", label.ExecFormat("{0:0.00}", "42"));
+            Assert.Equal("70000.00", label.ExecFormat("{0:0.00}", "70000"));
+            Assert.Equal("状态 True", label.ExecFormat("状态 {0}", "true"));
             Assert.Equal("Run", label.ExecFormat("{0:0.00}", "Run"));
         }
 

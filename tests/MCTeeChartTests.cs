@@ -48,10 +48,16 @@ namespace Zenrolor.Controls.Default.Tests
                 accumulate.PointValue1 = i;
                 pan.PointValue1 = i;
             }
+            MCTeeChart full = new MCTeeChart { Num = 1000 };
+            for (int i = 0; i < 1001; i++)
+            {
+                full.PointValue1 = i;
+            }
 
             Assert.Equal(20, accumulate.Num);
             Assert.Equal(20, accumulate.Axes.Bottom.Maximum);
             Assert.Equal(15, accumulate.Series[0].Count);
+            Assert.Equal(1000, full.Series[0].Count);
             Assert.Equal(Enumerable.Range(5, 10).Select(i => (double)i), pan.Series[0].YValues);
         }
 

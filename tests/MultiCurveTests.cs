@@ -60,7 +60,7 @@ namespace Zenrolor.Controls.Default.Tests
         }
 
         [Fact]
-        public void MultiCurve_Accumulate_grows_Num_by_10_when_full()
+        public void MultiCurve_Accumulate_grows_Num_by_10_when_full_and_keeps_the_last_1000_points()
         {
             MultiCurve curve = new MultiCurve { Num = 10, CurveName1 = "温度" };
             for (int i = 0; i < 11; i++)
@@ -72,6 +72,15 @@ namespace Zenrolor.Controls.Default.Tests
             Assert.Equal(20, curve.Num);
             Assert.Equal(20, chart.Axes.Bottom.Maximum);
             Assert.Equal(11, chart.Series[0].Count);
+
+            MultiCurve full = new MultiCurve { Num = 1000 };
+            for (int i = 0; i < 1001; i++)
+            {
+                full.PointValue1 = i;
+            }
+            Assert.Equal(1000, full.Num);
+            Assert.Equal(1000, TestHelpers.FindChart(full).Series[0].Count);
+            Assert.Equal(1000, TestHelpers.FindChart(full).Series[0].YValues[999]);
         }
 
         [Fact]

@@ -135,6 +135,10 @@ namespace Zenrolor.Controls.Default
                         e.Handled = true;
                 }
             }
+            if (allowTypeAllSymbols || Char.IsControl(e.KeyChar))
+            {
+                base.OnKeyPress(e);
+            }
         }
 
         protected override void OnKeyUp(KeyEventArgs e)
@@ -309,7 +313,6 @@ namespace Zenrolor.Controls.Default
                     errorProvider1.SetIconAlignment(this, ErrorIconAlignment.MiddleRight);
                     errorProvider1.SetError(this, "不允许为空！");
                     this._isValid = false;
-                    return;
                 }
                 else
                 {

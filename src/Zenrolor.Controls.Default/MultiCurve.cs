@@ -966,6 +966,10 @@ namespace Zenrolor.Controls.Default
                     {
                         Num += 10;
                     }
+                    if (list[i].Count >= _num)
+                    {
+                        list[i].Delete(0, 1, true);
+                    }
                 }
                 if (_isShowTime)
                 {

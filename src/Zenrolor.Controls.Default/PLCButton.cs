@@ -98,7 +98,10 @@ namespace Zenrolor.Controls.Default
                 this._mcvalue = value;
                 if (Convert.ToInt32(value) >= this._alarmvalue)
                 {
-      
+                    if (this.BackColor != Color.Red)
+                    {
+                        this.backColor = this.BackColor;
+                    }
                     this.BackColor = Color.Red;
                 }
                 else

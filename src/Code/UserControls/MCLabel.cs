@@ -448,19 +448,19 @@ namespace Zenrolor.Controls.Default
                 }
                 else if (bool.TryParse(strValue, out bValue))
                 {
-                    strResult = bValue.ToString();
+                    strResult = string.Format(_format, bValue);
                 }
                 else if (byte.TryParse(strValue, out btValue))
                 {
-                    strResult = btValue.ToString();
+                    strResult = string.Format(_format, btValue);
                 }
                 else if (short.TryParse(strValue, out stValue))
                 {
-                    strResult = stValue.ToString();
+                    strResult = string.Format(_format, stValue);
                 }
                 else if (int.TryParse(strValue, out iValue))
                 {
-                    strResult = iValue.ToString();
+                    strResult = string.Format(_format, iValue);
                 }
                 else
                 {

@@ -410,6 +410,11 @@ namespace Zenrolor.Controls.Default
                     {
                         Num += 10;
                     }
+                    //已到最多点数时删除最左边的值
+                    if (list[i].Count >= _num)
+                    {
+                        list[i].Delete(0, 1, true);
+                    }
 
                 }
 

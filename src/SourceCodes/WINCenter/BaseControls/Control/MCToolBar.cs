@@ -37,7 +37,6 @@ namespace Zenrolor.Controls.Default
         { 
             get
             {
-                base.DisplayedItems.Clear();
                 return base.DisplayedItems;
             } 
         }
