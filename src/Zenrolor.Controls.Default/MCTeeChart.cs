@@ -13,7 +13,7 @@ using Zenrolor.Controls.Base;
 
 namespace Zenrolor.Controls.Default
 {
-    [ToolboxBitmap(typeof(Steema.TeeChart.TChart), "Images.TChart.bmp")]
+    [ToolboxBitmap(typeof(TChart), "Images.TChart.bmp")]
     public class MCTeeChart : TChart
     {
 
@@ -32,7 +32,7 @@ namespace Zenrolor.Controls.Default
         /// <summary>
         /// 鼠标拖动/大小调整鼠标样式
         /// </summary>
-        private EnumMousePointPosition m_MousePointPosition;
+        private EnumMousePointPosition _mousePointPosition;
 
         /// <summary>
         /// 鼠标拖动/大小调整对话框边沿
@@ -109,7 +109,7 @@ namespace Zenrolor.Controls.Default
             set
             {
                 _isShowLegend = value;
-                foreach (FastLine item in list)
+                foreach (FastLine item in _curves)
                 {
                     if (item != null)
                     {
@@ -195,7 +195,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName1
         {
-            get { return list[0] == null ? string.Empty : list[0].Title; }
+            get { return _curves[0] == null ? string.Empty : _curves[0].Title; }
             set
             {
                 SetCurveName(value, 0);
@@ -204,7 +204,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName2
         {
-            get { return list[1] == null ? string.Empty : list[1].Title; }
+            get { return _curves[1] == null ? string.Empty : _curves[1].Title; }
             set
             {
                 SetCurveName(value, 1);
@@ -213,7 +213,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName3
         {
-            get { return list[2] == null ? string.Empty : list[2].Title; }
+            get { return _curves[2] == null ? string.Empty : _curves[2].Title; }
             set
             {
                 SetCurveName(value, 2);
@@ -222,7 +222,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName4
         {
-            get { return list[3] == null ? string.Empty : list[3].Title; }
+            get { return _curves[3] == null ? string.Empty : _curves[3].Title; }
             set
             {
                 SetCurveName(value, 3);
@@ -231,7 +231,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName5
         {
-            get { return list[4] == null ? string.Empty : list[4].Title; }
+            get { return _curves[4] == null ? string.Empty : _curves[4].Title; }
             set
             {
                 SetCurveName(value, 4);
@@ -240,7 +240,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName6
         {
-            get { return list[5] == null ? string.Empty : list[5].Title; }
+            get { return _curves[5] == null ? string.Empty : _curves[5].Title; }
             set
             {
                 SetCurveName(value, 5);
@@ -249,7 +249,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName7
         {
-            get { return list[6] == null ? string.Empty : list[6].Title; }
+            get { return _curves[6] == null ? string.Empty : _curves[6].Title; }
             set
             {
                 SetCurveName(value, 6);
@@ -258,7 +258,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName8
         {
-            get { return list[7] == null ? string.Empty : list[7].Title; }
+            get { return _curves[7] == null ? string.Empty : _curves[7].Title; }
             set
             {
                 SetCurveName(value, 7);
@@ -267,7 +267,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName9
         {
-            get { return list[8] == null ? string.Empty : list[8].Title; }
+            get { return _curves[8] == null ? string.Empty : _curves[8].Title; }
             set
             {
                 SetCurveName(value, 8);
@@ -276,7 +276,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName10
         {
-            get { return list[9] == null ? string.Empty : list[9].Title; }
+            get { return _curves[9] == null ? string.Empty : _curves[9].Title; }
             set
             {
                 SetCurveName(value, 9);
@@ -285,7 +285,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName11
         {
-            get { return list[10] == null ? string.Empty : list[10].Title; }
+            get { return _curves[10] == null ? string.Empty : _curves[10].Title; }
             set
             {
                 SetCurveName(value, 10);
@@ -294,7 +294,7 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线的名称，可修改.")]
         public string CurveName12
         {
-            get { return list[11] == null ? string.Empty : list[11].Title; }
+            get { return _curves[11] == null ? string.Empty : _curves[11].Title; }
             set
             {
                 SetCurveName(value, 11);
@@ -389,42 +389,42 @@ namespace Zenrolor.Controls.Default
             }
             else
             {
-                if (list[i] == null)
+                if (_curves[i] == null)
                 {
-                    list[i] = new FastLine();
-                    list[i].ShowInLegend = _isShowLegend;
-                    list[i].Color = GetDefaultColor(i);
-                    this.Series.Add(list[i]);
+                    _curves[i] = new FastLine();
+                    _curves[i].ShowInLegend = _isShowLegend;
+                    _curves[i].Color = GetDefaultColor(i);
+                    this.Series.Add(_curves[i]);
                 }
                 //滚动曲线先删除最左边的值后添加
                 if (_curveType == CurveTypes.Pan)
                 {
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
-                        list[i].Delete(0, 1, true);
+                        _curves[i].Delete(0, 1, true);
                     }
                 }
                 else   //累加式曲线，增加保持的点数
                 {
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
                         Num += 10;
                     }
                     //已到最多点数时删除最左边的值
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
-                        list[i].Delete(0, 1, true);
+                        _curves[i].Delete(0, 1, true);
                     }
 
                 }
 
                 if (_isShowTime)
                 {
-                    list[i].Add(value, String.Format(_timeformat, DateTime.Now));
+                    _curves[i].Add(value, String.Format(_timeFormat, DateTime.Now));
                 }
                 else
                 {
-                    list[i].Add(value);
+                    _curves[i].Add(value);
                 }
             }
         }
@@ -489,151 +489,151 @@ namespace Zenrolor.Controls.Default
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue1
         {
-            get { return list[0] != null ? list[0].LinePen.Color : GetDefaultColor(0); }
+            get { return _curves[0] != null ? _curves[0].LinePen.Color : GetDefaultColor(0); }
             set
             {
-                if (list[0] != null)
+                if (_curves[0] != null)
                 {
-                    list[0].LinePen.Color = value;
+                    _curves[0].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue2
         {
-            get { return list[1] != null ? list[1].LinePen.Color : GetDefaultColor(1); }
+            get { return _curves[1] != null ? _curves[1].LinePen.Color : GetDefaultColor(1); }
             set
             {
-                if (list[1] != null)
+                if (_curves[1] != null)
                 {
-                    list[1].LinePen.Color = value;
+                    _curves[1].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue3
         {
-            get { return list[2] != null ? list[2].LinePen.Color : GetDefaultColor(2); }
+            get { return _curves[2] != null ? _curves[2].LinePen.Color : GetDefaultColor(2); }
             set
             {
-                if (list[2] != null)
+                if (_curves[2] != null)
                 {
-                    list[2].LinePen.Color = value;
+                    _curves[2].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue4
         {
-            get { return list[3] != null ? list[3].LinePen.Color : GetDefaultColor(3); }
+            get { return _curves[3] != null ? _curves[3].LinePen.Color : GetDefaultColor(3); }
             set
             {
-                if (list[3] != null)
+                if (_curves[3] != null)
                 {
-                    list[3].LinePen.Color = value;
+                    _curves[3].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue5
         {
-            get { return list[4] != null ? list[4].LinePen.Color : GetDefaultColor(4); }
+            get { return _curves[4] != null ? _curves[4].LinePen.Color : GetDefaultColor(4); }
             set
             {
-                if (list[4] != null)
+                if (_curves[4] != null)
                 {
-                    list[4].LinePen.Color = value;
+                    _curves[4].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue6
         {
-            get { return list[5] != null ? list[5].LinePen.Color : GetDefaultColor(5); }
+            get { return _curves[5] != null ? _curves[5].LinePen.Color : GetDefaultColor(5); }
             set
             {
-                if (list[5] != null)
+                if (_curves[5] != null)
                 {
-                    list[5].LinePen.Color = value;
+                    _curves[5].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue7
         {
-            get { return list[6] != null ? list[6].LinePen.Color : GetDefaultColor(6); }
+            get { return _curves[6] != null ? _curves[6].LinePen.Color : GetDefaultColor(6); }
             set
             {
-                if (list[6] != null)
+                if (_curves[6] != null)
                 {
-                    list[6].LinePen.Color = value;
+                    _curves[6].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue8
         {
-            get { return list[7] != null ? list[7].LinePen.Color : GetDefaultColor(7); }
+            get { return _curves[7] != null ? _curves[7].LinePen.Color : GetDefaultColor(7); }
             set
             {
-                if (list[7] != null)
+                if (_curves[7] != null)
                 {
-                    list[7].LinePen.Color = value;
+                    _curves[7].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue9
         {
-            get { return list[8] != null ? list[8].LinePen.Color : GetDefaultColor(8); }
+            get { return _curves[8] != null ? _curves[8].LinePen.Color : GetDefaultColor(8); }
             set
             {
-                if (list[8] != null)
+                if (_curves[8] != null)
                 {
-                    list[8].LinePen.Color = value;
+                    _curves[8].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue10
         {
-            get { return list[9] != null ? list[9].LinePen.Color : GetDefaultColor(9); }
+            get { return _curves[9] != null ? _curves[9].LinePen.Color : GetDefaultColor(9); }
             set
             {
-                if (list[9] != null)
+                if (_curves[9] != null)
                 {
-                    list[9].LinePen.Color = value;
+                    _curves[9].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue11
         {
-            get { return list[10] != null ? list[10].LinePen.Color : GetDefaultColor(10); }
+            get { return _curves[10] != null ? _curves[10].LinePen.Color : GetDefaultColor(10); }
             set
             {
-                if (list[10] != null)
+                if (_curves[10] != null)
                 {
-                    list[10].LinePen.Color = value;
+                    _curves[10].LinePen.Color = value;
                 }
             }
         }
         [Category("Data"), Description("曲线颜色，可修改.")]
         public Color ColorValue12
         {
-            get { return list[11] != null ? list[11].LinePen.Color : GetDefaultColor(11); }
+            get { return _curves[11] != null ? _curves[11].LinePen.Color : GetDefaultColor(11); }
             set
             {
-                if (list[11] != null)
+                if (_curves[11] != null)
                 {
-                    list[11].LinePen.Color = value;
+                    _curves[11].LinePen.Color = value;
                 }
             }
         }
 
         #endregion
 
-        private FastLine[] list = new FastLine[LINENUM];
+        private FastLine[] _curves = new FastLine[LINENUM];
 
         #region "曲线绘制"
 
@@ -668,7 +668,7 @@ namespace Zenrolor.Controls.Default
         /// <summary>
         /// 时间格式
         /// </summary>
-        private string _timeformat = "{0:HH:mm:ss}";
+        private string _timeFormat = "{0:HH:mm:ss}";
 
         public MCTeeChart()
         {
@@ -722,9 +722,9 @@ namespace Zenrolor.Controls.Default
             this.Walls.Left.AutoHide = false;
             this.Walls.Right.AutoHide = false;
             this.Walls.Right.Visible = true;
-            this.MouseDown += new MouseEventHandler(MultiCurve_MouseDown);
-            this.MouseLeave += new EventHandler(MultiCurve_MouseLeave);
-            this.MouseMove += new MouseEventHandler(MultiCurve_MouseMove);
+            this.MouseDown += new MouseEventHandler(MCTeeChart_MouseDown);
+            this.MouseLeave += new EventHandler(MCTeeChart_MouseLeave);
+            this.MouseMove += new MouseEventHandler(MCTeeChart_MouseMove);
         }
 
 
@@ -732,24 +732,24 @@ namespace Zenrolor.Controls.Default
         {
             if (String.IsNullOrWhiteSpace(value))
             {
-                if (list[i] != null)
+                if (_curves[i] != null)
                 {
-                    Series.Remove(list[i]);
-                    list[i].Dispose();
-                    list[i] = null;
+                    Series.Remove(_curves[i]);
+                    _curves[i].Dispose();
+                    _curves[i] = null;
                 }
             }
             else
             {
-                if (list[i] == null)
+                if (_curves[i] == null)
                 {
-                    list[i] = new FastLine();
-                    list[i].ShowInLegend = _isShowLegend;
-                    Series.Add(list[i]);
+                    _curves[i] = new FastLine();
+                    _curves[i].ShowInLegend = _isShowLegend;
+                    Series.Add(_curves[i]);
 
                 }
-                list[i].Title = value;
-                list[i].Visible = true;
+                _curves[i].Title = value;
+                _curves[i].Visible = true;
             }
         }
 
@@ -758,13 +758,13 @@ namespace Zenrolor.Controls.Default
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void MultiCurve_MouseMove(object sender, MouseEventArgs e)
+        void MCTeeChart_MouseMove(object sender, MouseEventArgs e)
         {
-            Control pScreen = sender as Control;
+            Control ctrl = sender as Control;
 
             if (e.Button == MouseButtons.Left)
             {
-                switch (m_MousePointPosition)
+                switch (_mousePointPosition)
                 {
                     case EnumMousePointPosition.MouseSizeNone:
                         break;
@@ -779,24 +779,24 @@ namespace Zenrolor.Controls.Default
                             this.Top = MAX_HEIGHT - 1;
                             return;
                         }
-                        this.Left = this.Left + e.X - p.X;
-                        this.Top = this.Top + e.Y - p.Y;
+                        this.Left = this.Left + e.X - _mouseDownPoint.X;
+                        this.Top = this.Top + e.Y - _mouseDownPoint.Y;
                         break;
                     default:
                         break;
                 }
-                if (pScreen.Width < MinWidth)
-                    pScreen.Width = MinWidth;
+                if (ctrl.Width < MinWidth)
+                    ctrl.Width = MinWidth;
 
-                if (pScreen.Height < MinHeight)
-                    pScreen.Height = MinHeight;
+                if (ctrl.Height < MinHeight)
+                    ctrl.Height = MinHeight;
             }
             else
             {
                 //设置鼠标样式
-                m_MousePointPosition = MousePointPosition(pScreen.Size, e);
+                _mousePointPosition = MousePointPosition(ctrl.Size, e);
 
-                switch (m_MousePointPosition)
+                switch (_mousePointPosition)
                 {
                     case EnumMousePointPosition.MouseSizeNone:
                         this.Cursor = Cursors.Arrow;
@@ -815,9 +815,9 @@ namespace Zenrolor.Controls.Default
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void MultiCurve_MouseLeave(object sender, EventArgs e)
+        void MCTeeChart_MouseLeave(object sender, EventArgs e)
         {
-            m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
+            _mousePointPosition = EnumMousePointPosition.MouseSizeNone;
             this.Cursor = Cursors.Arrow;
         }
 
@@ -826,10 +826,10 @@ namespace Zenrolor.Controls.Default
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void MultiCurve_MouseDown(object sender, MouseEventArgs e)
+        void MCTeeChart_MouseDown(object sender, MouseEventArgs e)
         {
-            p.X = e.X;
-            p.Y = e.Y;
+            _mouseDownPoint.X = e.X;
+            _mouseDownPoint.Y = e.Y;
         }
 
         /// <summary>
@@ -868,7 +868,7 @@ namespace Zenrolor.Controls.Default
         /// <summary>
         /// 鼠标按下的位置
         /// </summary>
-        private Point p;
+        private Point _mouseDownPoint;
 
         #endregion
 
@@ -880,10 +880,10 @@ namespace Zenrolor.Controls.Default
         /// </summary>
         public void Clear()
         {
-            for (int i = 0; i < list.Length; i++)
+            for (int i = 0; i < _curves.Length; i++)
             {
-                if (list[i] != null)
-                    list[i].Clear();
+                if (_curves[i] != null)
+                    _curves[i].Clear();
             }
         }
 
