@@ -10,7 +10,7 @@ using Steema.TeeChart.Tools;
 
 namespace Zenrolor.Controls.Default
 {
-    [ToolboxBitmap(typeof(Zenrolor.Controls.Default.MultiCurve), "ICONS.TraceLine.bmp")]
+    [ToolboxBitmap(typeof(MultiCurve), "ICONS.TraceLine.bmp")]
     public partial class MultiCurve : UserControl
     {
         public enum CurveTypes
@@ -36,19 +36,19 @@ namespace Zenrolor.Controls.Default
         private bool _isShowTime = false;
         private bool _isShowLegend = true;
         private LegendAlignments _legendPosition = LegendAlignments.Right;
-        private bool _isShowCharList = false;
+        private bool _isShowChartList = false;
         private bool _isShowCommander = false;
         private int _charListWidth = 100;
-        private string _timeformat = "{0:HH:mm:ss}";
-        private FastLine[] list = new FastLine[LINENUM];
+        private string _timeFormat = "{0:HH:mm:ss}";
+        private FastLine[] _curves = new FastLine[LINENUM];
         private bool _isUseMixTime = false;
         private int _mixTime = 0;
         private string _mixTimeName = string.Empty;
         private bool _isMove = false;
         private int _lineWidth = 1;
-        private MultiCurve.EnumMousePointPosition m_MousePointPosition;
+        private EnumMousePointPosition _mousePointPosition;
         private bool _bHaveAction;
-        private Point p=new Point();
+        private Point _mouseDownPoint = new Point();
         //计算器感知功能支持
         public bool bHaveAction
         {
@@ -61,7 +61,7 @@ namespace Zenrolor.Controls.Default
         /// <summary>
         /// ID重命名
         /// </summary>
-        [TypeConverter(typeof(Zenrolor.Controls.Base.DataSourceConverter))]
+        [TypeConverter(typeof(DataSourceConverter))]
         public string MCDataSourceID { get; set; }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Zenrolor.Controls.Default
             set
             {
                 _isShowLegend = value;
-                foreach (var item in list)
+                foreach (var item in _curves)
                 {
                     if (item != null)
                     {
@@ -149,11 +149,11 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return _isShowCharList;
+                return _isShowChartList;
             }
             set
             {
-                _isShowCharList = value;
+                _isShowChartList = value;
                 this.chartListBox1.Visible = value;
             }
         }
@@ -350,7 +350,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[0]==null?string.Empty: list[0].Title;
+                return _curves[0]==null?string.Empty: _curves[0].Title;
             }
             set
             {
@@ -367,7 +367,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[1]==null?string.Empty: list[1].Title;
+                return _curves[1]==null?string.Empty: _curves[1].Title;
             }
             set
             {
@@ -383,7 +383,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[2] == null) ? string.Empty : list[2].Title;
+                return (_curves[2] == null) ? string.Empty : _curves[2].Title;
             }
             set
             {
@@ -400,7 +400,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[3] == null) ? string.Empty : list[3].Title;
+                return (_curves[3] == null) ? string.Empty : _curves[3].Title;
             }
             set
             {
@@ -416,7 +416,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[4] == null) ? string.Empty : list[4].Title;
+                return (_curves[4] == null) ? string.Empty : _curves[4].Title;
             }
             set
             {
@@ -432,7 +432,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[5] == null) ? string.Empty : list[5].Title;
+                return (_curves[5] == null) ? string.Empty : _curves[5].Title;
             }
             set
             {
@@ -449,7 +449,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[6] == null) ? string.Empty : list[6].Title;
+                return (_curves[6] == null) ? string.Empty : _curves[6].Title;
             }
             set
             {
@@ -465,7 +465,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[7] == null) ? string.Empty : list[7].Title;
+                return (_curves[7] == null) ? string.Empty : _curves[7].Title;
             }
             set
             {
@@ -481,7 +481,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[8] == null) ? string.Empty : list[8].Title;
+                return (_curves[8] == null) ? string.Empty : _curves[8].Title;
             }
             set
             {
@@ -498,7 +498,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[9] == null) ? string.Empty : list[9].Title;
+                return (_curves[9] == null) ? string.Empty : _curves[9].Title;
             }
             set
             {
@@ -515,7 +515,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[10] == null) ? string.Empty : list[10].Title;
+                return (_curves[10] == null) ? string.Empty : _curves[10].Title;
             }
             set
             {
@@ -532,7 +532,7 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return (list[11] == null) ? string.Empty : list[11].Title;
+                return (_curves[11] == null) ? string.Empty : _curves[11].Title;
             }
             set
             {
@@ -549,13 +549,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[0] == null ? VerticalAxis.Left : list[0].VertAxis;
+                return _curves[0] == null ? VerticalAxis.Left : _curves[0].VertAxis;
             }
             set
             {
-                if (list[0] != null)
+                if (_curves[0] != null)
                 {
-                    list[0].VertAxis = value;
+                    _curves[0].VertAxis = value;
                 }
             }
         }
@@ -568,13 +568,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[1] == null ? VerticalAxis.Left : list[1].VertAxis;
+                return _curves[1] == null ? VerticalAxis.Left : _curves[1].VertAxis;
             }
             set
             {
-                if (list[1] != null)
+                if (_curves[1] != null)
                 {
-                    list[1].VertAxis = value;
+                    _curves[1].VertAxis = value;
                 }
             }
         }
@@ -587,13 +587,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[2] == null ? VerticalAxis.Left : list[2].VertAxis;
+                return _curves[2] == null ? VerticalAxis.Left : _curves[2].VertAxis;
             }
             set
             {
-                if (list[2] != null)
+                if (_curves[2] != null)
                 {
-                    list[2].VertAxis = value;
+                    _curves[2].VertAxis = value;
                 }
             }
         }
@@ -607,13 +607,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[3] == null ? VerticalAxis.Left : list[3].VertAxis;
+                return _curves[3] == null ? VerticalAxis.Left : _curves[3].VertAxis;
             }
             set
             {
-                if (list[3] != null)
+                if (_curves[3] != null)
                 {
-                    list[3].VertAxis = value;
+                    _curves[3].VertAxis = value;
                 }
             }
         }
@@ -627,13 +627,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[4] == null ? VerticalAxis.Left : list[4].VertAxis;
+                return _curves[4] == null ? VerticalAxis.Left : _curves[4].VertAxis;
             }
             set
             {
-                if (list[4] != null)
+                if (_curves[4] != null)
                 {
-                    list[4].VertAxis = value;
+                    _curves[4].VertAxis = value;
                 }
             }
         }
@@ -647,13 +647,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[5] == null ? VerticalAxis.Left : list[5].VertAxis;
+                return _curves[5] == null ? VerticalAxis.Left : _curves[5].VertAxis;
             }
             set
             {
-                if (list[5] != null)
+                if (_curves[5] != null)
                 {
-                    list[5].VertAxis = value;
+                    _curves[5].VertAxis = value;
                 }
             }
         }
@@ -667,13 +667,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[6] == null ? VerticalAxis.Left : list[6].VertAxis;
+                return _curves[6] == null ? VerticalAxis.Left : _curves[6].VertAxis;
             }
             set
             {
-                if (list[6] != null)
+                if (_curves[6] != null)
                 {
-                    list[6].VertAxis = value;
+                    _curves[6].VertAxis = value;
                 }
             }
         }
@@ -687,13 +687,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[7] == null ? VerticalAxis.Left : list[7].VertAxis;
+                return _curves[7] == null ? VerticalAxis.Left : _curves[7].VertAxis;
             }
             set
             {
-                if (list[7] != null)
+                if (_curves[7] != null)
                 {
-                    list[7].VertAxis = value;
+                    _curves[7].VertAxis = value;
                 }
             }
         }
@@ -707,13 +707,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[8] == null ? VerticalAxis.Left : list[8].VertAxis;
+                return _curves[8] == null ? VerticalAxis.Left : _curves[8].VertAxis;
             }
             set
             {
-                if (list[8] != null)
+                if (_curves[8] != null)
                 {
-                    list[8].VertAxis = value;
+                    _curves[8].VertAxis = value;
                 }
             }
         }
@@ -727,13 +727,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[9] == null ? VerticalAxis.Left : list[9].VertAxis;
+                return _curves[9] == null ? VerticalAxis.Left : _curves[9].VertAxis;
             }
             set
             {
-                if (list[9] != null)
+                if (_curves[9] != null)
                 {
-                    list[9].VertAxis = value;
+                    _curves[9].VertAxis = value;
                 }
             }
         }
@@ -747,13 +747,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[10] == null ? VerticalAxis.Left : list[10].VertAxis;
+                return _curves[10] == null ? VerticalAxis.Left : _curves[10].VertAxis;
             }
             set
             {
-                if (list[10] != null)
+                if (_curves[10] != null)
                 {
-                    list[10].VertAxis = value;
+                    _curves[10].VertAxis = value;
                 }
             }
         }
@@ -767,13 +767,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                return list[11] == null ? VerticalAxis.Left : list[11].VertAxis;
+                return _curves[11] == null ? VerticalAxis.Left : _curves[11].VertAxis;
             }
             set
             {
-                if (list[11] != null)
+                if (_curves[11] != null)
                 {
-                    list[11].VertAxis = value;
+                    _curves[11].VertAxis = value;
                 }
             }
         }
@@ -946,63 +946,63 @@ namespace Zenrolor.Controls.Default
             }
             else
             {
-                if (list[i] == null)
+                if (_curves[i] == null)
                 {
-                    list[i] = new FastLine();
-                    list[i].ShowInLegend = _isShowLegend;
-                    list[i].Color = GetDefaultColor(i);
-                    this.tChart1.Series.Add(list[i]);
+                    _curves[i] = new FastLine();
+                    _curves[i].ShowInLegend = _isShowLegend;
+                    _curves[i].Color = GetDefaultColor(i);
+                    this.tChart1.Series.Add(_curves[i]);
                 }
                 if (_curveType == CurveTypes.Pan)
                 {
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
-                        list[i].Delete(0, 1, true);
+                        _curves[i].Delete(0, 1, true);
                     }
                 }
                 else
                 {
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
                         Num += 10;
                     }
-                    if (list[i].Count >= _num)
+                    if (_curves[i].Count >= _num)
                     {
-                        list[i].Delete(0, 1, true);
+                        _curves[i].Delete(0, 1, true);
                     }
                 }
                 if (_isShowTime)
                 {
-                    list[i].Add(value, string.Format(_timeformat, System.DateTime.Now));
+                    _curves[i].Add(value, string.Format(_timeFormat, DateTime.Now));
                 }
                 else if (_isUseMixTime)
                 {
-                    list[i].Add(_mixTime, value);
+                    _curves[i].Add(_mixTime, value);
                 }
                 else
                 {
-                    list[i].Add(value);
+                    _curves[i].Add(value);
                 }
             }
         }
 
         private Color GetDefaultColor(int i)
         {
-            Color[] cs = new Color[] { Color.Red, Color.Green, Color.Purple, Color.Blue,Color.Black,Color.FromArgb(0x7B,0x68,0xEE),Color.FromArgb(205, 92, 92), 
+            Color[] colors = new Color[] { Color.Red, Color.Green, Color.Purple, Color.Blue,Color.Black,Color.FromArgb(0x7B,0x68,0xEE),Color.FromArgb(205, 92, 92), 
                 Color.FromArgb(219,112,147), Color.FromArgb(95,158,160), Color.FromArgb(221,160,221), Color.FromArgb(144,238,144),
                 Color.FromArgb(255,0,255), Color.FromArgb(72,209,204)
             };
-            if (i >= (cs.Length - 1))
+            if (i >= (colors.Length - 1))
             {
                 return Color.Red;
             }
             else
-                return cs[i];
+                return colors[i];
         }
 
         public void Clear()
         {
-            foreach (FastLine item in list)
+            foreach (FastLine item in _curves)
             {
                 if (item != null) item.Clear();
             }
@@ -1151,13 +1151,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[0] != null) return list[0].LinePen.Color; else return GetDefaultColor(0);
+                if (_curves[0] != null) return _curves[0].LinePen.Color; else return GetDefaultColor(0);
             }
             set
             {
-                if (list[0] != null)
+                if (_curves[0] != null)
                 {
-                    list[0].LinePen.Color = value;
+                    _curves[0].LinePen.Color = value;
                 }
             }
         }
@@ -1170,13 +1170,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[1] != null) return list[1].LinePen.Color; else return GetDefaultColor(1);
+                if (_curves[1] != null) return _curves[1].LinePen.Color; else return GetDefaultColor(1);
             }
             set
             {
-                if (list[1] != null)
+                if (_curves[1] != null)
                 {
-                    list[1].LinePen.Color = value;
+                    _curves[1].LinePen.Color = value;
                 }
             }
         }
@@ -1189,13 +1189,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[2] != null) return list[2].LinePen.Color; else return GetDefaultColor(2);
+                if (_curves[2] != null) return _curves[2].LinePen.Color; else return GetDefaultColor(2);
             }
             set
             {
-                if (list[2] != null)
+                if (_curves[2] != null)
                 {
-                    list[2].LinePen.Color = value;
+                    _curves[2].LinePen.Color = value;
                 }
             }
         }
@@ -1209,13 +1209,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[3] != null) return list[3].LinePen.Color; else return GetDefaultColor(3);
+                if (_curves[3] != null) return _curves[3].LinePen.Color; else return GetDefaultColor(3);
             }
             set
             {
-                if (list[3] != null)
+                if (_curves[3] != null)
                 {
-                    list[3].LinePen.Color = value;
+                    _curves[3].LinePen.Color = value;
                 }
             }
         }
@@ -1228,13 +1228,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[4] != null) return list[4].LinePen.Color; else return GetDefaultColor(4);
+                if (_curves[4] != null) return _curves[4].LinePen.Color; else return GetDefaultColor(4);
             }
             set
             {
-                if (list[4] != null)
+                if (_curves[4] != null)
                 {
-                    list[4].LinePen.Color = value;
+                    _curves[4].LinePen.Color = value;
                 }
             }
         }
@@ -1247,13 +1247,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[5] != null) return list[5].LinePen.Color; else return GetDefaultColor(5);
+                if (_curves[5] != null) return _curves[5].LinePen.Color; else return GetDefaultColor(5);
             }
             set
             {
-                if (list[5] != null)
+                if (_curves[5] != null)
                 {
-                    list[5].LinePen.Color = value;
+                    _curves[5].LinePen.Color = value;
                 }
             }
         }
@@ -1267,13 +1267,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[6] != null) return list[6].LinePen.Color; else return GetDefaultColor(6);
+                if (_curves[6] != null) return _curves[6].LinePen.Color; else return GetDefaultColor(6);
             }
             set
             {
-                if (list[6] != null)
+                if (_curves[6] != null)
                 {
-                    list[6].LinePen.Color = value;
+                    _curves[6].LinePen.Color = value;
                 }
             }
         }
@@ -1286,13 +1286,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[7] != null) return list[7].LinePen.Color; else return GetDefaultColor(7);
+                if (_curves[7] != null) return _curves[7].LinePen.Color; else return GetDefaultColor(7);
             }
             set
             {
-                if (list[7] != null)
+                if (_curves[7] != null)
                 {
-                    list[7].LinePen.Color = value;
+                    _curves[7].LinePen.Color = value;
                 }
             }
         }
@@ -1305,13 +1305,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[8] != null) return list[8].LinePen.Color; else return GetDefaultColor(8);
+                if (_curves[8] != null) return _curves[8].LinePen.Color; else return GetDefaultColor(8);
             }
             set
             {
-                if (list[8] != null)
+                if (_curves[8] != null)
                 {
-                    list[8].LinePen.Color = value;
+                    _curves[8].LinePen.Color = value;
                 }
             }
         }
@@ -1325,13 +1325,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[9] != null) return list[9].LinePen.Color; else return GetDefaultColor(9);
+                if (_curves[9] != null) return _curves[9].LinePen.Color; else return GetDefaultColor(9);
             }
             set
             {
-                if (list[9] != null)
+                if (_curves[9] != null)
                 {
-                    list[9].LinePen.Color = value;
+                    _curves[9].LinePen.Color = value;
                 }
             }
         }
@@ -1345,13 +1345,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[10] != null) return list[10].LinePen.Color; else return GetDefaultColor(10);
+                if (_curves[10] != null) return _curves[10].LinePen.Color; else return GetDefaultColor(10);
             }
             set
             {
-                if (list[10] != null)
+                if (_curves[10] != null)
                 {
-                    list[10].LinePen.Color = value;
+                    _curves[10].LinePen.Color = value;
                 }
             }
         }
@@ -1365,13 +1365,13 @@ namespace Zenrolor.Controls.Default
         {
             get
             {
-                if (list[11] != null) return list[11].LinePen.Color; else return GetDefaultColor(11);
+                if (_curves[11] != null) return _curves[11].LinePen.Color; else return GetDefaultColor(11);
             }
             set
             {
-                if (list[11] != null)
+                if (_curves[11] != null)
                 {
-                    list[11].LinePen.Color = value;
+                    _curves[11].LinePen.Color = value;
                 }
             }
         }
@@ -1396,7 +1396,7 @@ namespace Zenrolor.Controls.Default
             this.tChart1.Axes.Bottom.Automatic = false;
             this.tChart1.Axes.Bottom.Maximum = _num;
             //设置可视化
-            this.chartListBox1.Visible = _isShowCharList;
+            this.chartListBox1.Visible = _isShowChartList;
             this.commander1.Visible = _isShowCommander;
         }
 
@@ -1404,28 +1404,28 @@ namespace Zenrolor.Controls.Default
         {
             if (string.IsNullOrWhiteSpace(value))
             {
-                if (list[i] != null)
+                if (_curves[i] != null)
                 {
-                    this.tChart1.Series.Remove(list[i]);
-                    list[i].Dispose();
-                    list[i] = null;
+                    this.tChart1.Series.Remove(_curves[i]);
+                    _curves[i].Dispose();
+                    _curves[i] = null;
                 }
             }
             else
             {
-                if (list[i] == null)
+                if (_curves[i] == null)
                 {
-                    list[i] = new FastLine();
-                    list[i].ShowInLegend = this._isShowLegend;
-                    list[i].LinePen.Width = _lineWidth;
-                    this.tChart1.Series.Add(list[i]);
+                    _curves[i] = new FastLine();
+                    _curves[i].ShowInLegend = this._isShowLegend;
+                    _curves[i].LinePen.Width = _lineWidth;
+                    this.tChart1.Series.Add(_curves[i]);
                 }
-                list[i].Title = value;
-                list[i].Visible = true;
+                _curves[i].Title = value;
+                _curves[i].Visible = true;
             }
         }
 
-        private string[] _pointName = new string[MultiCurve.LINENUM];
+        private string[] _pointName = new string[LINENUM];
 
         private void MultiCurve_MouseMove(object sender, MouseEventArgs e)
         {
@@ -1434,7 +1434,7 @@ namespace Zenrolor.Controls.Default
             // 按下左键时，拖动控件位置。
             if (e.Button == MouseButtons.Left)
             {
-                switch (m_MousePointPosition)
+                switch (_mousePointPosition)
                 {
                     case EnumMousePointPosition.MouseDrag:
                         //根据鼠标移动距离调整位置
@@ -1448,8 +1448,8 @@ namespace Zenrolor.Controls.Default
                             this.Top = 373;
                             return;
                         }
-                        this.Left = this.Left + e.X - p.X;
-                        this.Top = this.Top + e.Y - p.Y;
+                        this.Left = this.Left + e.X - _mouseDownPoint.X;
+                        this.Top = this.Top + e.Y - _mouseDownPoint.Y;
                         break;
                     case EnumMousePointPosition.MouseSizeNone:
                     default:
@@ -1461,8 +1461,8 @@ namespace Zenrolor.Controls.Default
             }
             else
             {
-                m_MousePointPosition = MousePointPosition(ctrl.Size, e);
-                switch (m_MousePointPosition)
+                _mousePointPosition = MousePointPosition(ctrl.Size, e);
+                switch (_mousePointPosition)
                 {
                     case EnumMousePointPosition.MouseSizeNone:
                         this.Cursor = Cursors.Arrow;      // 光标
@@ -1476,29 +1476,29 @@ namespace Zenrolor.Controls.Default
 
         private void MultiCurve_MouseLeave(object sender, EventArgs e)
         {
-            m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
+            _mousePointPosition = EnumMousePointPosition.MouseSizeNone;
             this.Cursor = Cursors.Arrow;
         }
 
         private void MultiCurve_MouseDown(object sender, MouseEventArgs e)
         {
-            p.X = e.X; p.Y = e.Y;
+            _mouseDownPoint.X = e.X; _mouseDownPoint.Y = e.Y;
         }
 
         //判断鼠标位置，该居控件本身的坐标，从左上角开始计算
         //距边缘5个像素以内为无操作，其他均为鼠标左键拖动控件
         private EnumMousePointPosition MousePointPosition(Size size, MouseEventArgs e)
         {
-            if (e.X >= -MultiCurve.Band || e.X <= size.Width ||
-                e.Y >= -MultiCurve.Band || e.Y <= size.Height)
+            if (e.X >= -Band || e.X <= size.Width ||
+                e.Y >= -Band || e.Y <= size.Height)
             {
-                if (e.X >= MultiCurve.Band)
+                if (e.X >= Band)
                 {
-                    if (e.X <= -MultiCurve.Band + size.Width)
+                    if (e.X <= -Band + size.Width)
                     {
-                        if (e.Y >= MultiCurve.Band)
+                        if (e.Y >= Band)
                         {
-                            if (e.Y <= -MultiCurve.Band + size.Height)
+                            if (e.Y <= -Band + size.Height)
                             {
                                 return EnumMousePointPosition.MouseDrag;
                             }
@@ -1698,9 +1698,9 @@ namespace Zenrolor.Controls.Default
                 this.tChart1.Zoom.ZoomPercent(90);
         }
 
-        public void AxesScroll(string dircet)
+        public void AxesScroll(string direction)
         {
-            switch (dircet)
+            switch (direction)
             {
                 case "Left":
                     this.tChart1.Axes.Bottom.Scroll(-10.0,false);
