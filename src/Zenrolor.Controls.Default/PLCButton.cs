@@ -16,7 +16,7 @@ namespace Zenrolor.Controls.Default
         private string _mckey = null;
         private object _mcvalue;
         private int _alarmvalue;
-        private Color backColor;
+        private Color _normalBackColor;
         private string _nextpage = null;
         private int _writebit = 0;
         private List<DesignAction> _clickActionList = new List<DesignAction>();
@@ -31,7 +31,7 @@ namespace Zenrolor.Controls.Default
         public PLCButton() : base()
         {
             InitializeComponent();
-            backColor = this.BackColor;
+            _normalBackColor = this.BackColor;
             this.WriteSelf = true;
         }
 
@@ -100,13 +100,13 @@ namespace Zenrolor.Controls.Default
                 {
                     if (this.BackColor != Color.Red)
                     {
-                        this.backColor = this.BackColor;
+                        this._normalBackColor = this.BackColor;
                     }
                     this.BackColor = Color.Red;
                 }
                 else
                 {
-                    this.BackColor = this.backColor;
+                    this.BackColor = this._normalBackColor;
                  }
             }
         }
