@@ -19,7 +19,7 @@ namespace Zenrolor.Controls.Default
         }
 
         private string _replaceExpress = string.Empty;
-        private Dictionary<string, string> dic = new Dictionary<string, string>();
+        private Dictionary<string, string> _replaceTexts = new Dictionary<string, string>();
 
         public string ReplaceExpress
         {
@@ -29,14 +29,14 @@ namespace Zenrolor.Controls.Default
                 _replaceExpress = value;
                 if (!string.IsNullOrWhiteSpace(_replaceExpress))
                 {
-                    string[] str=_replaceExpress.Split('|');
-                    dic.Clear();
-                    foreach (string s in str)
+                    string[] items = _replaceExpress.Split('|');
+                    _replaceTexts.Clear();
+                    foreach (string item in items)
                     {
-                        string[] arr=s.Split(':');
-                        if (arr.Length == 2 && !dic.ContainsKey(arr[0]))
+                        string[] pair = item.Split(':');
+                        if (pair.Length == 2 && !_replaceTexts.ContainsKey(pair[0]))
                         {
-                            dic.Add(arr[0], arr[1]);
+                            _replaceTexts.Add(pair[0], pair[1]);
                         }
                     }
                 }
@@ -72,7 +72,7 @@ namespace Zenrolor.Controls.Default
                         else
                         {
 
-                            Text = dic.ContainsKey(_textValue) ? dic[_textValue] : string.Empty;
+                            Text = _replaceTexts.ContainsKey(_textValue) ? _replaceTexts[_textValue] : string.Empty;
                         }
                     }
                 }
