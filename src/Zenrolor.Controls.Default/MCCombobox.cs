@@ -46,7 +46,7 @@ namespace Zenrolor.Controls.Default
         private bool _mcEnabled = true;
         private bool _isValid = true;
         private bool _isEmpty = true;
-        private Color BorderColor = Color.FromArgb(107, 191, 111);
+        private Color _borderColor = Color.FromArgb(107, 191, 111);
         private bool allowTypeAllSymbols = true;
         private List<ComboboxItems> _comboboxList = new List<ComboboxItems>();
         private List<DesignAction> _selectedChanged = new List<DesignAction>(); 
@@ -307,9 +307,9 @@ namespace Zenrolor.Controls.Default
         {
             if (!_isEmpty)
             {
-                if (this.Text == string.Empty && this.DropDownStyle.ToString() != "DropDownList")
+                if (this.Text == string.Empty && this.DropDownStyle != ComboBoxStyle.DropDownList)
                 {
-                    this.BorderColor = Color.Red;
+                    this._borderColor = Color.Red;
                     errorProvider1.SetIconAlignment(this, ErrorIconAlignment.MiddleRight);
                     errorProvider1.SetError(this, "不允许为空！");
                     this._isValid = false;
