@@ -414,7 +414,7 @@ namespace Zenrolor.Controls.Default
         }
         #endregion
         #region 方法
-        public string ExecFormat(string _format, string strValue)
+        public string ExecFormat(string format, string strValue)
         {
             try
             {
@@ -432,35 +432,35 @@ namespace Zenrolor.Controls.Default
                 {
                     if (DateTime.TryParse(strValue, out dtValue))
                     {
-                        strResult = string.Format(_format, dtValue);
+                        strResult = string.Format(format, dtValue);
                     }
                 }
                 else if (strValue.IndexOf(".") > 0)
                 {
                     if (decimal.TryParse(strValue, out mValue))
                     {
-                        strResult = string.Format(_format, mValue);
+                        strResult = string.Format(format, mValue);
                     }
                     else if (double.TryParse(strValue, out dValue))
                     {
-                        strResult = string.Format(_format, dValue);
+                        strResult = string.Format(format, dValue);
                     }
                 }
                 else if (bool.TryParse(strValue, out bValue))
                 {
-                    strResult = string.Format(_format, bValue);
+                    strResult = string.Format(format, bValue);
                 }
                 else if (byte.TryParse(strValue, out btValue))
                 {
-                    strResult = string.Format(_format, btValue);
+                    strResult = string.Format(format, btValue);
                 }
                 else if (short.TryParse(strValue, out stValue))
                 {
-                    strResult = string.Format(_format, stValue);
+                    strResult = string.Format(format, stValue);
                 }
                 else if (int.TryParse(strValue, out iValue))
                 {
-                    strResult = string.Format(_format, iValue);
+                    strResult = string.Format(format, iValue);
                 }
                 else
                 {
