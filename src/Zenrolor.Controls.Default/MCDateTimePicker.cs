@@ -29,7 +29,7 @@ namespace Zenrolor.Controls.Default
             InitializeComponent();
         }
         #region 扩展控件的代码区 > Properties
-        public  System.Collections.Generic.List<Zenrolor.Controls.Base.DesignAction> ValueChangedList
+        public List<DesignAction> ValueChangedList
         {
             get
             {
@@ -64,8 +64,7 @@ namespace Zenrolor.Controls.Default
                     {
                         try
                         {
-                            string strResult = string.Format("{0:" + this.CustomFormat + "}", dtTest);
-                            return strResult;
+                            return string.Format("{0:" + this.CustomFormat + "}", dtTest);
                         }
                         catch
                         {

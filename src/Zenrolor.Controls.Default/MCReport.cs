@@ -89,7 +89,7 @@ namespace Zenrolor.Controls.Default
             get { return this.GetDataSource(SourceName); }
             set
             {
-                RegisterData(value == null ? new System.Data.DataTable() : (DataTable)value, this.SourceName);
+                RegisterData(value == null ? new DataTable() : (DataTable)value, this.SourceName);
             }
         }
         /// <summary>

@@ -9,7 +9,7 @@ namespace Zenrolor.Controls.Default
     /// 报表编辑器
     /// </summary>
     [ToolboxBitmap(typeof(FastReport.Design.StandardDesigner.DesignerControl))]
-    public class MCReportDesigner : FastReport.Design.StandardDesigner.DesignerControl, Zenrolor.Controls.Base.IPurviewControl, Zenrolor.Controls.Base.IBaseControl
+    public class MCReportDesigner : FastReport.Design.StandardDesigner.DesignerControl, IPurviewControl, IBaseControl
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -9,12 +9,12 @@ namespace Zenrolor.Controls.Default
     [ToolboxBitmap(typeof(Timer))]
     public class MCTimer : Timer, IBaseControl
     {
-        public System.Collections.Generic.List<DesignAction> OnTickActionList
+        public List<DesignAction> OnTickActionList
         {
             get { return _onTickActionList; }
             set { _onTickActionList = value; }
         }
-        System.Collections.Generic.List<DesignAction> _onTickActionList = new System.Collections.Generic.List<DesignAction>();
+        List<DesignAction> _onTickActionList = new List<DesignAction>();
 
         public MCTimer()
         {
