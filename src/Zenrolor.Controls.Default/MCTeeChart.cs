@@ -52,12 +52,12 @@ namespace Zenrolor.Controls.Default
         /// <summary>
         /// 拖动时控件左边界的最大值
         /// </summary>
-        private const Int32 MAX_WIDTH = 930;
+        private const Int32 MAX_LEFT = 930;
 
         /// <summary>
         /// 拖动时控件上边界的最大值
         /// </summary>
-        private const Int32 MAX_HEIGHT = 374;
+        private const Int32 MAX_TOP = 374;
 
         #endregion
 
@@ -769,14 +769,14 @@ namespace Zenrolor.Controls.Default
                     case EnumMousePointPosition.MouseSizeNone:
                         break;
                     case EnumMousePointPosition.MouseDrag://鼠标可以拖动整个控件
-                        if (this.Left > MAX_WIDTH)
+                        if (this.Left > MAX_LEFT)
                         {
-                            this.Left = MAX_WIDTH - 1;
+                            this.Left = MAX_LEFT - 1;
                             return;
                         }
-                        if (this.Top > MAX_HEIGHT)
+                        if (this.Top > MAX_TOP)
                         {
-                            this.Top = MAX_HEIGHT - 1;
+                            this.Top = MAX_TOP - 1;
                             return;
                         }
                         this.Left = this.Left + e.X - _mouseDownPoint.X;
