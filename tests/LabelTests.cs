@@ -37,6 +37,8 @@ namespace Zenrolor.Controls.Default.Tests
             Assert.Equal("70000.00", label.ExecFormat("{0:0.00}", "70000"));
             Assert.Equal("状态 True", label.ExecFormat("状态 {0}", "true"));
             Assert.Equal("Run", label.ExecFormat("{0:0.00}", "Run"));
+            Assert.Equal("A-01", label.ExecFormat("{0:yyyy/MM/dd}", "A-01"));
+            Assert.Equal("1.2.3", label.ExecFormat("{0:0.00}", "1.2.3"));
         }
 
         [Fact]

@@ -418,7 +418,7 @@ namespace Zenrolor.Controls.Default
         {
             try
             {
-                string strResult = "";
+                string strResult = strValue;
 
                 DateTime dtValue = DateTime.Now;
                 bool bValue = false;
