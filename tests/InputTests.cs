@@ -136,14 +136,21 @@ namespace Zenrolor.Controls.Default.Tests
         [Fact]
         public void MCTabControl_CurrentTabIndex_selects_the_page_when_it_exists()
         {
-            MCTabControl tabControl = new MCTabControl();
-            tabControl.TabPages.Add("A");
-            tabControl.TabPages.Add("B");
+            using (Form form = new Form())
+            {
+                MCTabControl tabControl = new MCTabControl();
+                tabControl.TabPages.Add("A");
+                tabControl.TabPages.Add("B");
+                form.Controls.Add(tabControl);
+                form.Show();
 
-            tabControl.CurrentTabIndex = 1;
-            Assert.Equal(1, tabControl.SelectedIndex);
-            tabControl.CurrentTabIndex = 2;
-            Assert.Equal(1, tabControl.SelectedIndex);
+                tabControl.CurrentTabIndex = 1;
+                Assert.Equal(1, tabControl.SelectedIndex);
+                tabControl.CurrentTabIndex = 2;
+                Assert.Equal(1, tabControl.SelectedIndex);
+                tabControl.SelectedIndex = 0;
+                Assert.Equal(0, tabControl.CurrentTabIndex);
+            }
         }
 
         [Fact]

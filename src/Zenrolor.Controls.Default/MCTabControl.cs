@@ -66,6 +66,12 @@ namespace Zenrolor.Controls.Default
 
         #endregion
 
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            _currentTabIndex = this.SelectedIndex;
+            base.OnSelectedIndexChanged(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
