@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -41,6 +42,7 @@ namespace Zenrolor.Controls.Default.Tests
             button.MCValue = 49;
             Assert.Equal(Color.Yellow, button.BackColor);
             Assert.Equal(49, button.MCValue);
+            Assert.True(new PLCButton(new Container()).WriteSelf);
         }
 
         [Fact]

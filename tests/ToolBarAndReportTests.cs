@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +27,7 @@ namespace Zenrolor.Controls.Default.Tests
                 panel.Show(form, 0, 0);
 
                 Assert.Equal(ToolStripGripStyle.Hidden, toolBar.GripStyle);
+                Assert.Equal(ToolStripGripStyle.Hidden, new MCToolBar(new Container()).GripStyle);
                 Assert.Equal("打开", toolBar.DropDownItems[0].Name);
                 Assert.Same(items, toolBars.DropDownItems);
                 Assert.True(panel.Visible);

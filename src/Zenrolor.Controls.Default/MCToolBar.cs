@@ -26,6 +26,7 @@ namespace Zenrolor.Controls.Default
         {
             container.Add(this);
             InitializeComponent();
+            this.GripStyle = ToolStripGripStyle.Hidden;
             PaintGrip += new PaintEventHandler(MCToolBar_PaintGrip);
         }
 

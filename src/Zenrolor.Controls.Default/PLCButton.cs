@@ -44,6 +44,8 @@ namespace Zenrolor.Controls.Default
             container.Add(this);
 
             InitializeComponent();
+            _normalBackColor = this.BackColor;
+            this.WriteSelf = true;
         }
 
         /// <summary>
