@@ -29,6 +29,8 @@ namespace Zenrolor.Controls.Default.Tests
                 Assert.Equal(new[] { "温度", "压力" }, chart.Series.Select(s => s.Title));
                 Assert.All(chart.Series, s => Assert.Equal(20, s.Count));
                 Assert.NotEqual(chart.ColorValue1, chart.ColorValue2);
+                chart.IsShowLegend = true;
+                Assert.True(chart.Legend.Visible);
                 using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
                 {
                     chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));

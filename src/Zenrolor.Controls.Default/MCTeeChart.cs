@@ -109,6 +109,7 @@ namespace Zenrolor.Controls.Default
             set
             {
                 _isShowLegend = value;
+                this.Legend.Visible = _isShowLegend;
                 foreach (FastLine item in _curves)
                 {
                     if (item != null)
