@@ -62,7 +62,7 @@ namespace Zenrolor.Controls.Default.Tests
         [Fact]
         public void MultiCurve_Accumulate_grows_Num_by_10_when_full_and_keeps_the_last_1000_points()
         {
-            MultiCurve curve = new MultiCurve { Num = 10, CurveName1 = "温度" };
+            MultiCurve curve = new MultiCurve { Num = 10, DefaultNum = 10, CurveName1 = "温度" };
             for (int i = 0; i < 11; i++)
             {
                 curve.PointValue1 = i;
@@ -72,6 +72,9 @@ namespace Zenrolor.Controls.Default.Tests
             Assert.Equal(20, curve.Num);
             Assert.Equal(20, chart.Axes.Bottom.Maximum);
             Assert.Equal(11, chart.Series[0].Count);
+            curve.Clear();
+            Assert.Equal(10, curve.Num);
+            Assert.Equal(10, chart.Axes.Bottom.Maximum);
 
             MultiCurve full = new MultiCurve { Num = 1000 };
             for (int i = 0; i < 1001; i++)
@@ -131,6 +134,9 @@ namespace Zenrolor.Controls.Default.Tests
             Assert.Equal("压力", line.Title);
             Assert.Equal(Color.Green, line.Color);
             Assert.Equal(VerticalAxis.Right, line.VertAxis);
+            curve.LineWidth = 3;
+            curve.PointValue3 = 1;
+            Assert.All(chart.Series, s => Assert.Equal(3, s.LinePen.Width));
         }
 
         [Fact]
@@ -180,6 +186,9 @@ namespace Zenrolor.Controls.Default.Tests
                 items.First(i => i.Text == "显示列表").PerformClick();
                 ListBox list = (ListBox)chart.Parent.Controls.Cast<Control>().First(c => c is ChartListBox);
                 Assert.True(list.Visible);
+                Assert.True(curve.IsShowChartList);
+                items.First(i => i.Text == "显示工具栏").PerformClick();
+                Assert.True(curve.IsShowCommander);
                 Assert.Equal(new[] { "温度", "压力" }, list.Items.Cast<string>());
             }
         }

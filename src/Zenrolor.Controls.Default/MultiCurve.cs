@@ -280,6 +280,13 @@ namespace Zenrolor.Controls.Default
             set
             {
                 _lineWidth = value;
+                foreach (FastLine item in _curves)
+                {
+                    if (item != null)
+                    {
+                        item.LinePen.Width = _lineWidth;
+                    }
+                }
             }
         }
 
@@ -950,6 +957,7 @@ namespace Zenrolor.Controls.Default
                 {
                     _curves[i] = new FastLine();
                     _curves[i].ShowInLegend = _isShowLegend;
+                    _curves[i].LinePen.Width = _lineWidth;
                     _curves[i].Color = GetDefaultColor(i);
                     this.tChart1.Series.Add(_curves[i]);
                 }
@@ -1005,6 +1013,10 @@ namespace Zenrolor.Controls.Default
             foreach (FastLine item in _curves)
             {
                 if (item != null) item.Clear();
+            }
+            if (_curveType != CurveTypes.Pan)
+            {
+                _num = _defaultNum;
             }
             this.tChart1.Axes.Bottom.Maximum = _defaultNum;
         }
@@ -1542,22 +1554,22 @@ namespace Zenrolor.Controls.Default
 
         private void mnuShowTools_Click(object sender, EventArgs e)
         {
-            this.commander1.Visible = true;
+            this.IsShowCommander = true;
         }
 
         private void mnuHideTools_Click(object sender, EventArgs e)
         {
-            this.commander1.Visible = false;
+            this.IsShowCommander = false;
         }
 
         private void mnuShowSerials_Click(object sender, EventArgs e)
         {
-            this.chartListBox1.Visible = true;
+            this.IsShowChartList = true;
         }
 
         private void mnuHideSerials_Click(object sender, EventArgs e)
         {
-            this.chartListBox1.Visible = false;
+            this.IsShowChartList = false;
         }
 
         private void mnuMove_Click(object sender, EventArgs e)
